@@ -12,7 +12,7 @@ namespace ProgramCalculator
 	class CompilerUnit
 	{
 		//含有默认"CCW程序集"引用的集合
-		public static StringCollection ReferenceAssemblyCollection = new StringCollection();
+		public static StringCollection ReferenceAssemblyCollection = new StringCollection { "System.dll" };
 
 		//用于编译代码的编译器对象
 		private static ICodeCompiler compiler = new Microsoft.CSharp.CSharpCodeProvider().CreateCompiler();

@@ -193,6 +193,32 @@ namespace ProgramCalculator
 			return true;
 		}
 
+		//从默认的文件"FuncionsList.xml"读回 allFunctionsInfo. 空文件表示还没有函数
+		public static void LoadFunctionsFromList()
+		{
+			CollectionOfFunctionInfo = new FunctionInfoCollection();
+			string fnListFilePath = PathOfFunctionsListFile;
+			if (new FileInfo(fnListFilePath).Length == 0)
+			{
+				return;
+			}
+			StreamReader sr = new StreamReader(fnListFilePath);
+			XmlSerializer xmlSer = new XmlSerializer(typeof(FunctionInfoCollection));
+
+			try
+			{
+				CollectionOfFunctionInfo = (FunctionInfoCollection)xmlSer.Deserialize(sr);
+			}
+			catch (Exception ee)
+			{
+				MessageBox.Show("从列表读取函数时出错:\n" + ee.ToString());
+			}
+			finally
+			{
+				sr.Close();
+			}
+		}
+
 		/// <summary>
 		/// Static, so every form shares one list.
 		/// </summary>
