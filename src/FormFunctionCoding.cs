@@ -197,7 +197,11 @@ namespace ProgramCalculator
 			{
 				// Only the first compiler message is shown.
 				MessageBox.Show("生成失败\n " + compileRes.Errors[0].ErrorText);
-                Delete();
+				// An existing function keeps its code file and its place in the list.
+				if (isNewFunction)
+				{
+					Delete();
+				}
 				// Recreates the using file removed by Delete, from UsingFileBackup if set, else
 				// with "using System;".
 				Function.GetPathOfUsingFile();

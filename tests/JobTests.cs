@@ -192,6 +192,11 @@ namespace ProgramCalculator.Tests
 			Assert.Contains("x*x*x", File.ReadAllText(Path.Combine(Dir, "sq.cf")));
 			Assert.True(File.Exists(NewDll));
 			Assert.Single(Function.CollectionOfFunctionInfo);
+
+			// A failed build keeps an existing function's code file and its place in the list.
+			Answering(Coding("public static double sq( {"), button.ContextMenuStrip.Items[0].PerformClick);
+			Assert.Equal("public static double sq( {", File.ReadAllText(Path.Combine(Dir, "sq.cf")));
+			Assert.Single(Function.CollectionOfFunctionInfo);
 		}
 
 		[Fact]
