@@ -68,8 +68,8 @@ namespace ProgramCalculator
 
 			string outputAssembly = Function.GetPathOfNewFunctionDll();
 			compileRes = Compile(code, false, false, dlls, outputAssembly);
-			// Errors also holds warnings, so any warning counts as a failed build.
-			if (compileRes.Errors.Count == 0)
+			// Errors also holds warnings, which do not fail the build.
+			if (!compileRes.Errors.HasErrors)
 			{
 				return true;
 			}

@@ -195,8 +195,15 @@ namespace ProgramCalculator
 			CompilerResults compileRes;
 			if(!CompilerUnit.BuildFunctionDll(out compileRes))
 			{
-				// Only the first compiler message is shown.
-				MessageBox.Show("生成失败\n " + compileRes.Errors[0].ErrorText);
+				// Only the first compiler error is shown; warnings are skipped.
+				foreach (CompilerError err in compileRes.Errors)
+				{
+					if (!err.IsWarning)
+					{
+						MessageBox.Show("生成失败\n " + err.ErrorText);
+						break;
+					}
+				}
 				// An existing function keeps its code file and its place in the list.
 				if (isNewFunction)
 				{

@@ -143,7 +143,8 @@ namespace ProgramCalculator.Tests
 		{
 			FormMain main = Start();
 
-			List<Form> shown = NewFunction(main, "sq", Square);
+			// The unused local gives a compiler warning, which does not fail the build.
+			List<Form> shown = NewFunction(main, "sq", Square.Replace("{", "{ double unused = 0;"));
 
 			Assert.IsType<FormFunctionCoding>(shown[0]);
 			Assert.True(File.Exists(NewDll));
