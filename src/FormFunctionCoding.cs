@@ -123,6 +123,8 @@ namespace ProgramCalculator
 			this.Closing+=new System.ComponentModel.CancelEventHandler(FormFunctionCoding_Closing);
 
 			this.labelFunctionName.Text = funInfo.Name + "函数编辑";
+			// A failed build rebuilds the using file from this copy, so the lines already there stay.
+			Function.UsingFileBackup = CompilerUnit.ReadFile(Function.GetPathOfUsingFile());
 
 			if(isNewFunction)
 			{   //为了简化程序, 这里假设原先的函数代码文件为空

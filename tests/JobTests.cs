@@ -223,6 +223,10 @@ namespace ProgramCalculator.Tests
 
 			Assert.Contains("using System.Text;", File.ReadAllText(Path.Combine(Dir, "using.us")));
 			Assert.True(File.Exists(NewDll));
+
+			// A later failed build keeps the using lines that were there when its editor opened.
+			NewFunction(main, "bad", "public static double bad( {");
+			Assert.Contains("using System.Text;", File.ReadAllText(Path.Combine(Dir, "using.us")));
 		}
 
 		[Fact]
