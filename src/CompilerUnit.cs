@@ -4,6 +4,7 @@ using System.CodeDom.Compiler;
 using System.Collections.Specialized;
 using Microsoft.CSharp;
 using System.IO;
+using System.Text;
 
 namespace ProgramCalculator
 {
@@ -80,7 +81,8 @@ namespace ProgramCalculator
 		public static string ReadFile(string path)
 		{
 			// A missing file throws here. A read failure returns an empty string.
-			StreamReader sr = new StreamReader(path);
+			// Encoding.Default matches the writers of the code, using and class files.
+			StreamReader sr = new StreamReader(path, Encoding.Default);
 			try
 			{
 				return sr.ReadToEnd();

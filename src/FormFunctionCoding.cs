@@ -52,15 +52,14 @@ namespace ProgramCalculator
 		//保存"函数代码文件"
 		private bool Save()
 		{
-			isTextChanged = false;
-
 			// The relative path starts with a separator, so plain concatenation gives a full path.
 			string path = Function.DirectoryOfFunctions + funInfo.RelativePathOfCodeFile;
-			// Encoding.Default matches the reader in the Load handler and the using-file writer.
-			// Passing false overwrites rather than appends.
-			StreamWriter sw = new StreamWriter(path, false,Encoding.Default,100);
+			StreamWriter sw = null;
 			try
 			{
+				// Encoding.Default matches the reader in the Load handler and the using-file writer.
+				// Passing false overwrites rather than appends.
+				sw = new StreamWriter(path, false,Encoding.Default,100);
 				sw.Write(textBoxCoding.Text);
 			}
 			catch (Exception ee)
@@ -70,9 +69,14 @@ namespace ProgramCalculator
 			}
 			finally
 			{
-				sw.Close();
+				if(sw != null)
+				{
+					sw.Close();
+				}
 			}
 
+			// Cleared only once the file is written, so a failed save still prompts at close.
+			isTextChanged = false;
 			return true;
 		}
         
