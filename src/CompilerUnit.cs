@@ -77,6 +77,19 @@ namespace ProgramCalculator
 			return false;
 		}
 
+		// The first message that is not a warning, or null when there is none.
+		public static CompilerError FirstError(CompilerErrorCollection errors)
+		{
+			foreach (CompilerError err in errors)
+			{
+				if (!err.IsWarning)
+				{
+					return err;
+				}
+			}
+			return null;
+		}
+
 		//读取文件并返回结果
 		public static string ReadFile(string path)
 		{

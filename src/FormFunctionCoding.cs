@@ -202,14 +202,7 @@ namespace ProgramCalculator
 			if(!CompilerUnit.BuildFunctionDll(out compileRes))
 			{
 				// Only the first compiler error is shown; warnings are skipped.
-				foreach (CompilerError err in compileRes.Errors)
-				{
-					if (!err.IsWarning)
-					{
-						MessageBox.Show("生成失败\n " + err.ErrorText);
-						break;
-					}
-				}
+				MessageBox.Show("生成失败\n " + CompilerUnit.FirstError(compileRes.Errors).ErrorText);
 				// An existing function keeps its code file and its place in the list.
 				if (isNewFunction)
 				{

@@ -101,13 +101,11 @@ namespace ProgramCalculator
 			}
 
 			CompilerResults cr = CompilerUnit.Compile(code, false, true, dlls.ToArray(), null);
-			foreach (CompilerError err in cr.Errors)
+			CompilerError err = CompilerUnit.FirstError(cr.Errors);
+			if (err != null)
 			{
-				if (!err.IsWarning)
-				{
-					textBoxResult.Text = err.ErrorText;
-					return;
-				}
+				textBoxResult.Text = err.ErrorText;
+				return;
 			}
 
 			MethodInfo getResult = cr.CompiledAssembly.GetType("ComputeUnit.Compute").GetMethod("GetResult");
