@@ -8,8 +8,6 @@ using System.Text;
 
 namespace ProgramCalculator
 {
-	// CSharp-referencing
-	// mscorlib.dll, System.dll, Microsoft.CSharp.dll
 	class CompilerUnit
 	{
 		//含有默认"CCW程序集"引用的集合

@@ -23,9 +23,6 @@ namespace ProgramCalculator
             base.Dispose(disposing);
         }
 
-        // CSharp Referencing
-        // System, System.Drawing, System.Drawing, System.Windows.Forms
-
         #region Windows 窗体设计器生成的代码
         /// <summary>
         /// 设计器支持所需的方法 - 不要使用代码编辑器修改

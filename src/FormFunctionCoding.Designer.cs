@@ -27,9 +27,6 @@ namespace ProgramCalculator
             base.Dispose(disposing);
         }
 
-        // CSharp Referencing
-        // System.dll, System.Drawing.dll, System.Windows.Forms.dll
-
         #region Windows 窗体设计器生成的代码
         /// <summary>
         /// 设计器支持所需的方法 - 不要使用代码编辑器 
