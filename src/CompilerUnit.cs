@@ -37,8 +37,7 @@ namespace ProgramCalculator
 				cp.OutputAssembly = outputAssembly;
 			}
 
-			CompilerResults cr = compiler.CompileAssemblyFromSource(cp, source);
-			return cr;
+			return compiler.CompileAssemblyFromSource(cp, source);
 		}
 
 		//创建"Function.dll"

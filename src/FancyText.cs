@@ -16,7 +16,7 @@ namespace ProgramCalculator
 		{
 			Graphics gfxIn, gfxOut;
 			Brush brs;
-			Bitmap bmpIn, bmpOut;
+			Bitmap bmpIn;
 			int i, j;
 			SizeF textSize;
 

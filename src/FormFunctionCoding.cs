@@ -33,7 +33,7 @@ namespace ProgramCalculator
 		{
 			textBoxCoding.Clear(); //删除以前的所有代码
 
-			string code = "" + Environment.NewLine;                
+			string code = Environment.NewLine;                
 			code += "//不要修改此行代码" + Environment.NewLine;
 
 			//生成函数头.此代码不得修改!!
@@ -137,14 +137,12 @@ namespace ProgramCalculator
 			}
 
 			StreamReader sr = null;
-			string codeStr = "";
 			try
 			{
 				string path = Function.DirectoryOfFunctions + funInfo.RelativePathOfCodeFile;
 				sr = new StreamReader(path, Encoding.Default);
 
-				codeStr = sr.ReadToEnd();
-				textBoxCoding.Text = codeStr;
+				textBoxCoding.Text = sr.ReadToEnd();
 				// Assigning Text raises TextChanged, so the flag is reset after the assignment.
 				isTextChanged =false;
 			}
