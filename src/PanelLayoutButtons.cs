@@ -27,9 +27,9 @@ namespace ProgramCalculator
 			btn.Height = (int)(btn.Width/2.5);
 
 			// The slot comes from the count before adding, filling rows of four left to right.
-			int xBtnCount = this.Controls.Count;
-			int y = xBtnCount/ xButtonCount;
-			int x = xBtnCount % xButtonCount;
+			int btnCount = this.Controls.Count;
+			int y = btnCount/ xButtonCount;
+			int x = btnCount % xButtonCount;
 
 			// For example, the sixth button (count 5) gets x=1, y=1, at (76, 34).
 			btn.Location = new Point((btn.Width + dxButtonLoc) * x, (btn.Height + dyButtonLoc) * y);
